@@ -44,11 +44,11 @@ namespace SharpFlash{
 			form.Location = new System.Drawing.Point(x,y);
 		}
 		public static void getWindowText(Form form, AxShockwaveFlashObjects.AxShockwaveFlash flashApp, string list){
-			flashApp.SetVariable("$SFData","<sf><callback><id>" + list + "</id><args><arg>" + wddxSerializer.Serialize(form.Text).ToString() + "</arg></args></callback></sf>");
+			flashApp.SetVariable("$SFData","<sf><callback><id>" + list + "</id><args><arg>" + wddxSerializer.Serialize(form.Text) + "</arg></args></callback></sf>");
 			
 		}		
 		public static void getApplicationPath(Form form, AxShockwaveFlashObjects.AxShockwaveFlash flashApp, string list){
-			flashApp.SetVariable("$SFData","<sf><callback><id>" + list + "</id><args><arg>" + wddxSerializer.Serialize(Application.StartupPath).ToString() + "</arg></args></callback></sf>");
+			flashApp.SetVariable("$SFData","<sf><callback><id>" + list + "</id><args><arg>" + wddxSerializer.Serialize(Application.StartupPath) + "</arg></args></callback></sf>");
 		}
 		public static void setWindowText(Form form, AxShockwaveFlashObjects.AxShockwaveFlash flashApp, string list){
 			form.Text = list;
